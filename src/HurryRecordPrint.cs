@@ -11,7 +11,6 @@ namespace QualityAndOrder {
     /// </summary>
     public static class HurryRecordPrint {
         public static void Print(HurryRecord entity) {
-            entity.LiveColonyHouse_Name = "B-12-1,B-12-2,B-12-3,B-12-4";
             var buflen = (int)PrintAPI.B_GetUSBBufferLen();
             var szBufUsb = new byte[128];
             PrintAPI.B_EnumUSB(szBufUsb);
