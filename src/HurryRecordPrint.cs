@@ -11,7 +11,7 @@ namespace QualityAndOrder {
     /// </summary>
     public static class HurryRecordPrint {
         public static void Print(HurryRecord entity) {
-            var buflen = (int)PrintAPI.B_GetUSBBufferLen();
+            var buflen = PrintAPI.B_GetUSBBufferLen();
             var szBufUsb = new byte[128];
             PrintAPI.B_EnumUSB(szBufUsb);
             PrintAPI.B_CreateUSBPort(1);
