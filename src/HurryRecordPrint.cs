@@ -37,22 +37,22 @@ namespace QualityAndOrder {
 
             //然后再把剩余的 分离处理
             var i = 6;
-            // After the loop, buttom is where the time row goes. With three pairs it ends at 270 +
+            // After the loop, bottom is where the time row goes. With three pairs it ends at 270 +
             // 2×45 = 360.
-            var buttom = 270;
+            var bottom = 270;
             // Each remaining pair gets its own row 45 dots lower. The field name keeps counting
             // from C6 so that no two text fields on the label share a name.
             foreach (var item in houseNames)
             {
                 // The leading spaces line the pens up under the first pen, after the "圈  舍："
                 // label.
-                PrintAPI.B_Prn_Text_TrueType(303, buttom, 32, "宋体", 1, 600, 0, 0, 0, $"C{i}", $"       {item}");
+                PrintAPI.B_Prn_Text_TrueType(303, bottom, 32, "宋体", 1, 600, 0, 0, 0, $"C{i}", $"       {item}");
                 i++;
-                buttom += 45;
+                bottom += 45;
             }
 
             //时间部分向下移动
-            PrintAPI.B_Prn_Text_TrueType(300, buttom, 32, "宋体", 1, 600, 0, 0, 0, $"C{i}", $"时  间：{entity.Time.ToString("MM/dd HH:mm")}");
+            PrintAPI.B_Prn_Text_TrueType(300, bottom, 32, "宋体", 1, 600, 0, 0, 0, $"C{i}", $"时  间：{entity.Time.ToString("MM/dd HH:mm")}");
             #endregion
             // Direction is set after the layout and before printing one copy.
             PrintAPI.B_Set_Direction('B');
